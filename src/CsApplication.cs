@@ -6,7 +6,7 @@ namespace CsEngine
 {
     public class CsApplication
     {
-        #region Singleton pattern implementaion
+        #region Singleton pattern implementation
         private static CsApplication instance_;
         private static object Object4Lock = new object();
 
